@@ -504,7 +504,7 @@ namespace GeneXus.Programs {
             GX_msglist.addItem("La actividad esta fuera de la fecha indicada en la tarea", 1, "");
             AnyError = 1;
          }
-         if ( AV24Var_Hora_Ini > A221CActFchIni )
+         if ( A39ActHorIni < AV24Var_Hora_Ini )
          {
             GX_msglist.addItem("Debe ingresar horas mas de las 07:00", 1, "");
             AnyError = 1;

@@ -8,10 +8,162 @@ using GeneXus.Procedure;
 using GeneXus.Application;
 using GeneXus.Security;
 using GeneXus.Data.NTier;
+using GeneXus.WebControls;
 namespace GeneXus.Programs
 {
 	public partial class trnactividad : GXDataArea
 	{
+		protected void createObjects( )
+		{
+			dynCActCod = new GXCombobox();
+			dynTActCod_ST = new GXCombobox();
+		}
+
+		public override void webExecute( )
+		{
+			if ( initialized == 0 )
+			{
+				createObjects();
+				initialize();
+			}
+			INITENV( ) ;
+			INITTRN( ) ;
+			if ( ( GxWebError == 0 ) && ! isAjaxCallMode( ) )
+			{
+				MasterPageObj = new rwdmasterpage();
+				MasterPageObj.setDataArea(this,false);
+				MasterPageObj.webExecute();
+				if ( ( GxWebError == 0 ) && context.isAjaxRequest( ) )
+				{
+					enableOutput();
+					AddString( context.getJSONResponse( )) ;
+				}
+			}
+			this.cleanup();
+		}
+
+		protected void Draw( )
+		{
+			/* Div Control */
+			GxWebStd.gx_div_start( context, divMaintable_Internalname, 1, "Table");
+			/* Single line edit */
+			ClassString = "Attribute";
+			StyleString = "";
+			GxWebStd.gx_div_start( context, "", edtavMode2_Visible, "form-group");
+			GxWebStd.gx_label_element( context, edtavMode2_Internalname, "Modo", edtavMode2_Visible, "AttributeLabel");
+			GxWebStd.gx_single_line_edit( context, edtavMode2_Internalname, StringUtil.RTrim( AV19mode2), TempTags, edtavMode2_Jsonclick, edtavMode2_Visible, edtavMode2_Enabled, 3, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Single line edit */
+			GxWebStd.gx_div_start( context, "", edtavVar_hora_ini_Visible, "form-group");
+			GxWebStd.gx_label_element( context, edtavVar_hora_ini_Internalname, "Hora mínima", edtavVar_hora_ini_Visible, "AttributeLabel");
+			GxWebStd.gx_single_line_edit( context, edtavVar_hora_ini_Internalname, context.localUtil.TToC( AV24Var_Hora_Ini, 0, 5, 0, 3, "/", ":", " "), TempTags, edtavVar_hora_ini_Jsonclick, edtavVar_hora_ini_Visible, edtavVar_hora_ini_Enabled, 5, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Single line edit */
+			GxWebStd.gx_div_start( context, "", edtavCoderror_Visible, "form-group");
+			GxWebStd.gx_label_element( context, edtavCoderror_Internalname, "Código de error", edtavCoderror_Visible, "AttributeLabel");
+			GxWebStd.gx_single_line_edit( context, edtavCoderror_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(AV20CodError), 8, 0, ".", "")), TempTags, edtavCoderror_Jsonclick, edtavCoderror_Visible, edtavCoderror_Enabled, 8, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Single line edit */
+			GxWebStd.gx_div_start( context, "", edtActUseNomC_Visible, "form-group");
+			GxWebStd.gx_label_element( context, edtActUseNomC_Internalname, "Usuario", edtActUseNomC_Visible, "AttributeLabel");
+			GxWebStd.gx_single_line_edit( context, edtActUseNomC_Internalname, StringUtil.RTrim( A183ActUseNomC), TempTags, edtActUseNomC_Jsonclick, edtActUseNomC_Visible, edtActUseNomC_Enabled, 0, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Text block */
+			GxWebStd.gx_div_start( context, "", 1, "form-group");
+			GxWebStd.gx_label_ctrl( context, lblTextblock1_Internalname, "Tarea", 1, "Label", 0);
+			/* ComboBox */
+			GxWebStd.gx_combobox_ctrl1( context, dynCActCod, dynCActCod_Internalname, StringUtil.RTrim( A1CActCod), 1, dynCActCod_Jsonclick, dynCActCod.Enabled, TempTags, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Single line edit */
+			GxWebStd.gx_div_start( context, "", 1, "form-group");
+			GxWebStd.gx_label_element( context, edtCActFechaProg_Internalname, "Programada", 1, "AttributeLabel");
+			GxWebStd.gx_single_line_edit( context, edtCActFechaProg_Internalname, StringUtil.RTrim( A225CActFechaProg), TempTags, "", 1, edtCActFechaProg_Enabled, 0, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Single line edit */
+			GxWebStd.gx_div_start( context, "", 1, "form-group");
+			GxWebStd.gx_label_element( context, edtActPAvan_Internalname, "% Avance", 1, "AttributeLabel");
+			GxWebStd.gx_single_line_edit( context, edtActPAvan_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A165ActPAvan), 3, 0, ".", "")), TempTags, edtActPAvan_Jsonclick, 1, edtActPAvan_Enabled, 3, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Single line edit */
+			GxWebStd.gx_div_start( context, "", edtCActFchIni_Visible, "form-group");
+			GxWebStd.gx_label_element( context, edtCActFchIni_Internalname, "Inicio de la tarea", edtCActFchIni_Visible, "AttributeLabel");
+			GxWebStd.gx_single_line_edit( context, edtCActFchIni_Internalname, context.localUtil.Format(A221CActFchIni, "99/99/9999"), TempTags, edtCActFchIni_Jsonclick, edtCActFchIni_Visible, edtCActFchIni_Enabled, 10, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Single line edit */
+			GxWebStd.gx_div_start( context, "", edtCActFchFin_Visible, "form-group");
+			GxWebStd.gx_label_element( context, edtCActFchFin_Internalname, "Fin de la tarea", edtCActFchFin_Visible, "AttributeLabel");
+			GxWebStd.gx_single_line_edit( context, edtCActFchFin_Internalname, context.localUtil.Format(A219CActFchFin, "99/99/9999"), TempTags, edtCActFchFin_Jsonclick, edtCActFchFin_Visible, edtCActFchFin_Enabled, 10, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Single line edit */
+			GxWebStd.gx_div_start( context, "", edtTrabCod_Visible, "form-group");
+			GxWebStd.gx_label_element( context, edtTrabCod_Internalname, "Trabajo", edtTrabCod_Visible, "AttributeLabel");
+			GxWebStd.gx_single_line_edit( context, edtTrabCod_Internalname, StringUtil.RTrim( A4TrabCod), TempTags, edtTrabCod_Jsonclick, edtTrabCod_Visible, edtTrabCod_Enabled, 10, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Single line edit */
+			GxWebStd.gx_div_start( context, "", edtTrabDes_Visible, "form-group");
+			GxWebStd.gx_label_element( context, edtTrabDes_Internalname, "Trabajo", edtTrabDes_Visible, "AttributeLabel");
+			GxWebStd.gx_single_line_edit( context, edtTrabDes_Internalname, StringUtil.RTrim( A651TrabDes), TempTags, edtTrabDes_Jsonclick, edtTrabDes_Visible, edtTrabDes_Enabled, 0, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Single line edit */
+			GxWebStd.gx_div_start( context, "", edtavTrabcod_st_Visible, "form-group");
+			GxWebStd.gx_label_element( context, edtavTrabcod_st_Internalname, "Trabajo", edtavTrabcod_st_Visible, "AttributeLabel");
+			GxWebStd.gx_single_line_edit( context, edtavTrabcod_st_Internalname, StringUtil.RTrim( AV8TrabCod_ST), TempTags, edtavTrabcod_st_Jsonclick, edtavTrabcod_st_Visible, edtavTrabcod_st_Enabled, 10, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Single line edit */
+			GxWebStd.gx_div_start( context, "", edtTrabCod_ST_Visible, "form-group");
+			GxWebStd.gx_label_element( context, edtTrabCod_ST_Internalname, "Trabajo", edtTrabCod_ST_Visible, "AttributeLabel");
+			GxWebStd.gx_single_line_edit( context, edtTrabCod_ST_Internalname, StringUtil.RTrim( A35TrabCod_ST), TempTags, edtTrabCod_ST_Jsonclick, edtTrabCod_ST_Visible, edtTrabCod_ST_Enabled, 10, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Single line edit */
+			GxWebStd.gx_div_start( context, "", edtTTraDes_Visible, "form-group");
+			GxWebStd.gx_label_element( context, edtTTraDes_Internalname, "Tipo de trabajo", edtTTraDes_Visible, "AttributeLabel");
+			GxWebStd.gx_single_line_edit( context, edtTTraDes_Internalname, StringUtil.RTrim( A658TTraDes), TempTags, edtTTraDes_Jsonclick, edtTTraDes_Visible, edtTTraDes_Enabled, 0, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Text block */
+			GxWebStd.gx_div_start( context, "", 1, "form-group");
+			GxWebStd.gx_label_ctrl( context, lblTextblock2_Internalname, "Tipo", 1, "Label", 0);
+			/* ComboBox */
+			GxWebStd.gx_combobox_ctrl1( context, dynTActCod_ST, dynTActCod_ST_Internalname, StringUtil.RTrim( A36TActCod_ST), 1, dynTActCod_ST_Jsonclick, dynTActCod_ST.Enabled, TempTags, ClassString, StyleString);
+			/* Static images/pictures */
+			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( imgprompt_36_Link)) )
+			{
+				GxWebStd.gx_link( context, imgprompt_36_Internalname, imgprompt_36_Link, "...", imgprompt_36_Visible, "gx-prompt");
+			}
+			GxWebStd.gx_div_end( context);
+			/* Single line edit */
+			GxWebStd.gx_div_start( context, "", 1, "form-group");
+			GxWebStd.gx_label_element( context, edtActFch_Internalname, "Fecha", 1, "AttributeLabel");
+			GxWebStd.gx_single_line_edit( context, edtActFch_Internalname, context.localUtil.Format(A38ActFch, "99/99/9999"), TempTags, edtActFch_Jsonclick, 1, edtActFch_Enabled, 10, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Single line edit */
+			GxWebStd.gx_div_start( context, "", 1, "form-group");
+			GxWebStd.gx_label_element( context, edtActHorIni_Internalname, "Hora inicio", 1, "AttributeLabel");
+			GxWebStd.gx_single_line_edit( context, edtActHorIni_Internalname, context.localUtil.TToC( A39ActHorIni, 0, 5, 0, 3, "/", ":", " "), TempTags, edtActHorIni_Jsonclick, 1, edtActHorIni_Enabled, 5, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Single line edit */
+			GxWebStd.gx_div_start( context, "", 1, "form-group");
+			GxWebStd.gx_label_element( context, edtActHorFin_Internalname, "Hora fin", 1, "AttributeLabel");
+			GxWebStd.gx_single_line_edit( context, edtActHorFin_Internalname, context.localUtil.TToC( A40ActHorFin, 0, 5, 0, 3, "/", ":", " "), TempTags, edtActHorFin_Jsonclick, 1, edtActHorFin_Enabled, 5, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Multiple line edit */
+			GxWebStd.gx_div_start( context, "", 1, "form-group");
+			GxWebStd.gx_label_element( context, edtActDes_Internalname, "Descripción", 1, "AttributeLabel");
+			GxWebStd.gx_html_textarea( context, edtActDes_Internalname, A162ActDes, 1, edtActDes_Enabled, 4, 80, TempTags, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Div Control */
+			GxWebStd.gx_div_start( context, divTable2_Internalname, 1, "Table");
+			/* Standard buttons */
+			ClassString = "BtnDefault";
+			bttBtn_cancel_Jsonclick = "history.back();";
+			GxWebStd.gx_button_ctrl( context, bttBtn_cancel_Internalname, "Cancelar", "", bttBtn_cancel_Jsonclick, bttBtn_cancel_Visible, 1, TempTags, ClassString, StyleString);
+			ClassString = "BtnEnter";
+			GxWebStd.gx_button_ctrl( context, bttBtn_enter_Internalname, bttBtn_enter_Caption, "EENTER.", bttBtn_enter_Jsonclick, bttBtn_enter_Visible, bttBtn_enter_Enabled, TempTags, ClassString, StyleString);
+			GxWebStd.gx_div_end( context);
+			/* Text block */
+			GxWebStd.gx_label_ctrl( context, lblTexthtml3_Internalname, lblTexthtml3_Caption, 1, "TextBlock", 1);
+			GxWebStd.gx_div_end( context);
+		}
+
 
 		protected void ZM1N56(short GX_JID)
 		{

@@ -275,6 +275,14 @@ namespace GeneXus.Programs {
          return base.getDynamicStatement(cursor, context, dynConstraints);
        }
 
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         };
+      }
+
         private void cursorDefinitions( )
         {
             if ( def == null )
@@ -494,6 +502,14 @@ namespace GeneXus.Programs {
 
    public class pract_consultar_avance__default : DataStoreHelperBase, IDataStoreHelper
    {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+         };
+      }
+
       private void cursorDefinitions( )
       {
             if ( def == null )
