@@ -42,7 +42,7 @@ namespace GeneXus.Programs
 
 		public override void master_styles( )
 		{
-			context.WriteHtmlTextNl( "<style>.gx-error-message{color:#c00}.gx-info-message{color:#060}</style>") ;
+			context.WriteHtmlTextNl( "<style>body{opacity:1!important}.gx-error-message{color:#c00}.gx-info-message{color:#060}</style>") ;
 		}
 
 		private int idxLst ;
