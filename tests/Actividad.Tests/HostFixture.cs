@@ -23,6 +23,7 @@ namespace Actividad.Tests
 		public HostFixture()
 		{
 			Environment.SetEnvironmentVariable("Data__File", DbFile);
+			GeneXus.Data.NTier.DataStoreUtil.LoadDataStores(null); // the database, before a test writes into it
 			app = GeneXus.Host.Program.Build(new[] { "--urls", "http://127.0.0.1:0" });
 			app.StartAsync().GetAwaiter().GetResult();
 			BaseUrl = app.Urls.First() + "/";
@@ -79,6 +80,7 @@ namespace Actividad.Tests
 		readonly HttpClient http;
 		public string Page;
 		public HttpStatusCode Status;
+		public string Referer; // the page the forms are opened from, if any
 
 		public Browser(HostFixture host)
 		{
@@ -89,14 +91,14 @@ namespace Actividad.Tests
 		{
 			HttpRequestMessage rq = new HttpRequestMessage(HttpMethod.Get, url);
 			if (token != null) rq.Headers.Add("X-GXAUTH-TOKEN", token);
+			if (Referer != null) rq.Headers.Referrer = new Uri(http.BaseAddress, Referer);
 			return Send(rq);
 		}
 
-		public HttpResponseMessage Post(string url, IDictionary<string, string> form, string token = null, string referer = null)
+		public HttpResponseMessage Post(string url, IDictionary<string, string> form, string token = null)
 		{
 			HttpRequestMessage rq = new HttpRequestMessage(HttpMethod.Post, url) { Content = new FormUrlEncodedContent(form) };
 			if (token != null) rq.Headers.Add("X-GXAUTH-TOKEN", token);
-			if (referer != null) rq.Headers.Referrer = new Uri(http.BaseAddress, referer);
 			return Send(rq);
 		}
 
@@ -131,6 +133,8 @@ namespace Actividad.Tests
 
 		public string Token => Field("AJAX_SECURITY_TOKEN");
 
+		public string Action => WebUtility.HtmlDecode(Regex.Match(Page, "action=\"([^\"]*)\"").Groups[1].Value);
+
 		public List<string> Messages => Regex.Matches(Page, "<div class=\"gx-(?:error|info)-message\">(.*?)</div>").Select(m => WebUtility.HtmlDecode(m.Groups[1].Value)).ToList();
 
 		// Open the form at url, change the given fields and press Guardar (or Confirmar).
@@ -140,8 +144,7 @@ namespace Actividad.Tests
 			Dictionary<string, string> f = Fields();
 			foreach ((string name, string value) in changes) f[name] = value;
 			f["_EventName"] = "EENTER.";
-			string action = WebUtility.HtmlDecode(Regex.Match(Page, "action=\"([^\"]*)\"").Groups[1].Value);
-			return Post(action, f);
+			return Post(Action, f);
 		}
 	}
 }
