@@ -9,6 +9,7 @@ using GeneXus.Http.Server;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using System;
+using System.Data;
 using System.Runtime.CompilerServices;
 using System.Web.Services;
 using System.Web.SessionState;
@@ -520,12 +521,6 @@ namespace GeneXus.Programs
 
 		private static CursorDef[] def;
 	}
-
-}
-
-namespace GeneXus.Programs
-{
-	using System.Data;
 
 	public class trnactividad__default : DataStoreHelperBase, IDataStoreHelper
 	{
