@@ -9,25 +9,12 @@ namespace GeneXus.Programs
 {
 	public class apract_guardar_auditoria : GXProcedure
 	{
-		public apract_guardar_auditoria( )
-		{
-			context = new GxContext( ) ;
-			DataStoreUtil.LoadDataStores(context);
-			dsAFPrivado = context.GetDataStore("AFPrivado");
-			dsDefault = context.GetDataStore("Default");
-			IsMain = true;
-		}
-
 		public apract_guardar_auditoria( IGxContext context )
 		{
 			this.context = context;
 			IsMain = false;
 			dsAFPrivado = context.GetDataStore("AFPrivado");
 			dsDefault = context.GetDataStore("Default");
-		}
-
-		public void release( )
-		{
 		}
 
 		public void execute( string aP0_AActUsu ,
