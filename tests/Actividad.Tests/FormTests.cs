@@ -54,13 +54,14 @@ namespace Actividad.Tests
 		[Fact]
 		public void RegisterSavesUpdatesTaskAuditsAndReturnsToCaller()
 		{
-			// The task's progress is that of the user's latest activity on it: 2027-12-31, the last day of T001's window, comes last.
+			// The task's progress is the % of the activity just saved, even one recorded for an earlier day than the latest.
+			Register("F2x", "2027-12-31");
 			host.Exec("UPDATE ACMACTI10 SET CactEstado = 1 WHERE CActCod = 'T001'; UPDATE ACMACTI20 SET EstadoEvol = 0 WHERE CActCod = 'T001' AND UseCod = 'U01'");
 			Browser b = host.NewBrowser();
 			b.Referer = "menu.aspx";
-			HttpResponseMessage r = b.Enter(Url("INS", "F2", "2027-12-31", "07:00", "08:00"), With(("ACTDES", "Reunión F2"), ("ACTPAVAN", "30")));
+			HttpResponseMessage r = b.Enter(Url("INS", "F2", "2027-12-30", "07:00", "08:00"), With(("ACTDES", "Reunión F2"), ("ACTPAVAN", "30")));
 			Assert.Equal((HttpStatusCode.SeeOther, host.BaseUrl + "menu.aspx"), (r.StatusCode, r.Headers.Location?.ToString()));
-			Assert.Equal("U01|U01|2027-12-31 00:00:00|0001-01-01 07:00:00|0001-01-01 08:00:00|Reunión F2|A1|30",
+			Assert.Equal("U01|U01|2027-12-30 00:00:00|0001-01-01 07:00:00|0001-01-01 08:00:00|Reunión F2|A1|30",
 				Col("F2", "UseCod || '|' || ActRegUseCod || '|' || ActFch || '|' || ActHorIni || '|' || ActHorFin || '|' || ActDes || '|' || TRIM(TActCod_ST) || '|' || ActPAvan"));
 			Assert.Equal(2L, (long)host.Scalar("SELECT CactEstado FROM ACMACTI10 WHERE CActCod = 'T001'"));
 			Assert.Equal(30L, (long)host.Scalar("SELECT EstadoEvol FROM ACMACTI20 WHERE CActCod = 'T001' AND UseCod = 'U01'"));

@@ -60,13 +60,13 @@ namespace Actividad.Tests
 			object estado = host.Scalar("SELECT CactEstado FROM ACMACTI10 WHERE CActCod = 'T003'");
 			try
 			{
-				// the latest by date, not the last inserted
+				// the state the caller gives, not the % of the latest activity
 				Activity("P300", "2030-10-12", "09:00", "10:00", 47, "T003", "U01");
 				Activity("P301", "2030-10-11", "09:00", "10:00", 20, "T003", "U01");
-				new pract_actualizar_avance( ).execute("T003", "U01", 0);
-				Assert.Equal(47L, host.Scalar("SELECT EstadoEvol FROM ACMACTI20 WHERE CActCod = 'T003' AND UseCod = 'U01'"));
+				new pract_actualizar_avance( ).execute("T003", "U01", 20);
+				Assert.Equal(20L, host.Scalar("SELECT EstadoEvol FROM ACMACTI20 WHERE CActCod = 'T003' AND UseCod = 'U01'"));
 				new pract_consultar_avance( ).execute("T003", "U01", out short avance);
-				Assert.Equal(47, avance);
+				Assert.Equal(20, avance);
 
 				new pract_actualiza_estado_tarea( ).execute("T003");
 				Assert.Equal(2L, host.Scalar("SELECT CactEstado FROM ACMACTI10 WHERE CActCod = 'T003'"));

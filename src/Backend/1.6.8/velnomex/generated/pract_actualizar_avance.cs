@@ -91,7 +91,7 @@ namespace GeneXus.Programs
          }
          pr_default.close(0);
          /* Using cursor P001L3 */
-         pr_default.execute(1, new Object[] {n230EstadoEvol, AV12ActPAvan, AV8CActCod, AV10ResUseCod});
+         pr_default.execute(1, new Object[] {n230EstadoEvol, AV9EstadoEvol, AV8CActCod, AV10ResUseCod});
          pr_default.close(1);
          dsDefault.SmartCacheProvider.SetUpdated("ACMACTI20" );
          cleanup();
