@@ -69,7 +69,7 @@ namespace GeneXus.Programs
 
 		public override void initialize( )
 		{
-			A245AActFch = (DateTime)(DateTime.MinValue);
+			A245AActFch = DateTime.MinValue;
 			A246AActUsu = "";
 			A247AActUsuNom = "";
 			A248AActPgmNom = "";

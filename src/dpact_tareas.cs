@@ -67,7 +67,7 @@ namespace GeneXus.Programs {
          objdpact_tareas.Gxm2rootcol = new GXBaseCollection<SdtSDTACT_TAREAS>( context, "SDTACT_TAREAS", "Intranetu8") ;
          objdpact_tareas.context.SetSubmitInitialConfig(context);
          objdpact_tareas.initialize();
-         ThreadPool.QueueUserWorkItem( GXProcedure.PropagateCulture(new WaitCallback(executePrivateCatch)), (object)(objdpact_tareas));
+         ThreadPool.QueueUserWorkItem( GXProcedure.PropagateCulture(new WaitCallback(executePrivateCatch)), objdpact_tareas);
          aP3_Gxm2rootcol=this.Gxm2rootcol;
       }
 
@@ -413,7 +413,7 @@ namespace GeneXus.Programs {
          objpract_consultar_avance.AV9EstadoEvol = 0 ;
          objpract_consultar_avance.context.SetSubmitInitialConfig(context);
          objpract_consultar_avance.initialize();
-         ThreadPool.QueueUserWorkItem( GXProcedure.PropagateCulture(new WaitCallback(executePrivateCatch)), (object)(objpract_consultar_avance));
+         ThreadPool.QueueUserWorkItem( GXProcedure.PropagateCulture(new WaitCallback(executePrivateCatch)), objpract_consultar_avance);
          aP2_EstadoEvol=this.AV9EstadoEvol;
       }
 
@@ -604,7 +604,7 @@ namespace GeneXus.Programs {
          objprc_get_formt_hora.GxScript = "" ;
          objprc_get_formt_hora.context.SetSubmitInitialConfig(context);
          objprc_get_formt_hora.initialize();
-         ThreadPool.QueueUserWorkItem( GXProcedure.PropagateCulture(new WaitCallback(executePrivateCatch)), (object)(objprc_get_formt_hora));
+         ThreadPool.QueueUserWorkItem( GXProcedure.PropagateCulture(new WaitCallback(executePrivateCatch)), objprc_get_formt_hora);
          aP1_GxScript=this.GxScript;
       }
 
@@ -623,7 +623,7 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
-         args = new Object[]{ (string)(GxAtributoName), (string)(GxScript) };
+         args = new Object[]{ GxAtributoName, GxScript };
          GeneXus.Metadata.ClassLoader.Execute("aprc_get_formt_hora","GeneXus.Programs","aprc_get_formt_hora", new Object[]{ context }, "execute", args);
          if ( args != null && args.Length > 1 )
          {
@@ -707,7 +707,7 @@ namespace GeneXus.Programs {
          objprc_get_formt_fecha.GxScript = "" ;
          objprc_get_formt_fecha.context.SetSubmitInitialConfig(context);
          objprc_get_formt_fecha.initialize();
-         ThreadPool.QueueUserWorkItem( GXProcedure.PropagateCulture(new WaitCallback(executePrivateCatch)), (object)(objprc_get_formt_fecha));
+         ThreadPool.QueueUserWorkItem( GXProcedure.PropagateCulture(new WaitCallback(executePrivateCatch)), objprc_get_formt_fecha);
          aP1_GxScript=this.GxScript;
       }
 
@@ -726,7 +726,7 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
-         args = new Object[]{ (string)(GxAtributoName), (string)(GxScript) };
+         args = new Object[]{ GxAtributoName, GxScript };
          GeneXus.Metadata.ClassLoader.Execute("aprc_get_formt_fecha","GeneXus.Programs","aprc_get_formt_fecha", new Object[]{ context }, "execute", args);
          if ( args != null && args.Length > 1 )
          {

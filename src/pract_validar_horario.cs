@@ -164,10 +164,10 @@ namespace GeneXus.Programs
          A34ActRegUseCod = "";
          A38ActFch = DateTime.MinValue;
          A163ActEventId = "";
-         A39ActHorIni = (DateTime)(DateTime.MinValue);
-         A40ActHorFin = (DateTime)(DateTime.MinValue);
-         AV14VAR_ActHorIni = (DateTime)(DateTime.MinValue);
-         AV15VAR_ActHorFin = (DateTime)(DateTime.MinValue);
+         A39ActHorIni = DateTime.MinValue;
+         A40ActHorFin = DateTime.MinValue;
+         AV14VAR_ActHorIni = DateTime.MinValue;
+         AV15VAR_ActHorFin = DateTime.MinValue;
          pr_default = new DataStoreProvider(context, new pract_validar_horario__default(),
             new Object[][] {
                 new Object[] {

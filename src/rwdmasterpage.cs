@@ -35,7 +35,7 @@ namespace GeneXus.Programs
 				context.WriteHtmlText( "<div class=\""+((context.GX_msglist.getItemType(idxLst)==1) ? "gx-error-message" : "gx-info-message")+"\">") ;
 				context.SendWebValue( context.GX_msglist.getItemText(idxLst)) ;
 				context.WriteHtmlText( "</div>") ;
-				idxLst = (int)(idxLst+1);
+				idxLst = idxLst+1;
 			}
 			context.WriteHtmlTextNl( "</div>") ;
 		}

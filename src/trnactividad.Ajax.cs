@@ -29,8 +29,8 @@ namespace GeneXus.Programs
 			while ( gxdynajaxindex <= gxdynajaxctrlcodr.Count )
 			{
 				string sValue = gxdynajaxctrlcodr.Item(gxdynajaxindex);
-				dynTActCod_ST.addItem(sValue, (String)(gxdynajaxctrldescr.Item(gxdynajaxindex)), 0);
-				gxdynajaxindex = (int)(gxdynajaxindex+1);
+				dynTActCod_ST.addItem(sValue, gxdynajaxctrldescr.Item(gxdynajaxindex), 0);
+				gxdynajaxindex = gxdynajaxindex+1;
 			}
 		}
 
@@ -63,9 +63,9 @@ namespace GeneXus.Programs
 			while ( gxdynajaxindex <= gxdynajaxctrlcodr.Count )
 			{
 				AddString( gxwrpcisep + "{" + "\"c\":\"" + GXUtil.EncodeJSConstant( gxdynajaxctrlcodr.Item(gxdynajaxindex))+"\""+",");
-				AddString( "\"d\":\"" + GXUtil.EncodeJSConstant( (String)(gxdynajaxctrldescr.Item(gxdynajaxindex)))+"\"");
+				AddString( "\"d\":\"" + GXUtil.EncodeJSConstant( gxdynajaxctrldescr.Item(gxdynajaxindex))+"\"");
 				AddString( "}");
-				gxdynajaxindex = (int)(gxdynajaxindex+1);
+				gxdynajaxindex = gxdynajaxindex+1;
 				gxwrpcisep = ",";
 			}
 			AddString( "]");
@@ -92,8 +92,8 @@ namespace GeneXus.Programs
 			while ( gxdynajaxindex <= gxdynajaxctrlcodr.Count )
 			{
 				string sValue = gxdynajaxctrlcodr.Item(gxdynajaxindex);
-				dynCActCod.addItem(sValue, (String)(gxdynajaxctrldescr.Item(gxdynajaxindex)), 0);
-				gxdynajaxindex = (int)(gxdynajaxindex+1);
+				dynCActCod.addItem(sValue, gxdynajaxctrldescr.Item(gxdynajaxindex), 0);
+				gxdynajaxindex = gxdynajaxindex+1;
 			}
 		}
 
@@ -115,10 +115,10 @@ namespace GeneXus.Programs
 			int idx = 1;
 			while ( idx <= gxrAV21TAreas.Count )
 			{
-				AV14TAreas = ((SdtSDTACT_TAREAS)gxrAV21TAreas.Item(idx));
+				AV14TAreas = gxrAV21TAreas.Item(idx);
 				gxdynajaxctrlcodr.Add(AV14TAreas.gxTpr_Cactcod);
 				gxdynajaxctrldescr.Add(AV14TAreas.gxTpr_Cactdes);
-				idx = (int)(idx+1);
+				idx = idx+1;
 			}
 		}
 
@@ -131,11 +131,11 @@ namespace GeneXus.Programs
 				new pract_retornar_id(context ).execute(  AV16ActEventId, out  GXt_int1) ;
 				AssignAttri("", false, "AV16ActEventId", AV16ActEventId);
 				A33ActNro = GXt_int1;
-				AssignAttri("", false, "A33ActNro", StringUtil.LTrimStr( (decimal)(A33ActNro), 8, 0));
+				AssignAttri("", false, "A33ActNro", StringUtil.LTrimStr( A33ActNro, 8, 0));
 			}
 			GxWebStd.set_html_headers( context, 0, "", "");
 			AddString( "[[" );
-			AddString( "\"" + GXUtil.EncodeJSConstant( StringUtil.LTrim( StringUtil.NToC( (decimal)(A33ActNro), 8, 0, ".", "")))+"\"");
+			AddString( "\"" + GXUtil.EncodeJSConstant( StringUtil.LTrim( StringUtil.NToC( A33ActNro, 8, 0, ".", "")))+"\"");
 			AddString( "]");
 			AddString( ",");
 			AddString( "101");
@@ -157,10 +157,10 @@ namespace GeneXus.Programs
 			AssignAttri("", false, "A40ActHorFin", context.localUtil.TToC( A40ActHorFin, 0, 5, 0, 3, "/", ":", " "));
 			AssignAttri("", false, "A34ActRegUseCod", A34ActRegUseCod);
 			AssignAttri("", false, "AV17MsgError", AV17MsgError);
-			AssignAttri("", false, "AV20CodError", StringUtil.LTrimStr( (decimal)(AV20CodError), 8, 0));
+			AssignAttri("", false, "AV20CodError", StringUtil.LTrimStr( AV20CodError, 8, 0));
 			GxWebStd.set_html_headers( context, 0, "", "");
 			AddString( "[[" );
-			AddString( "\"" + GXUtil.EncodeJSConstant( AV17MsgError)+"\"" + "," + "\"" + GXUtil.EncodeJSConstant( StringUtil.LTrim( StringUtil.NToC( (decimal)(AV20CodError), 8, 0, ".", "")))+"\"");
+			AddString( "\"" + GXUtil.EncodeJSConstant( AV17MsgError)+"\"" + "," + "\"" + GXUtil.EncodeJSConstant( StringUtil.LTrim( StringUtil.NToC( AV20CodError, 8, 0, ".", "")))+"\"");
 			AddString( "]");
 			AddString( ",");
 			AddString( "101");
@@ -229,7 +229,7 @@ namespace GeneXus.Programs
 			}
 			AssignAttri("", false, "A1CActCod", StringUtil.RTrim( A1CActCod));
 			dynCActCod.CurrentValue = StringUtil.RTrim( A1CActCod);
-			AssignProp("", false, dynCActCod_Internalname, "Values", (string)(dynCActCod.ToJavascriptSource()), true);
+			AssignProp("", false, dynCActCod_Internalname, "Values", dynCActCod.ToJavascriptSource(), true);
 		}
 
 		public void Valid_Cactcod( )
@@ -346,7 +346,7 @@ namespace GeneXus.Programs
 			AssignAttri("", false, "AV8TrabCod_ST", StringUtil.RTrim( AV8TrabCod_ST));
 			AssignAttri("", false, "A36TActCod_ST", StringUtil.RTrim( A36TActCod_ST));
 			dynTActCod_ST.CurrentValue = StringUtil.RTrim( A36TActCod_ST);
-			AssignProp("", false, dynTActCod_ST_Internalname, "Values", (string)(dynTActCod_ST.ToJavascriptSource()), true);
+			AssignProp("", false, dynTActCod_ST_Internalname, "Values", dynTActCod_ST.ToJavascriptSource(), true);
 			AssignAttri("", false, "A214CActCodDes", A214CActCodDes);
 		}
 
@@ -369,7 +369,7 @@ namespace GeneXus.Programs
 			}
 			AssignAttri("", false, "A36TActCod_ST", StringUtil.RTrim( A36TActCod_ST));
 			dynTActCod_ST.CurrentValue = StringUtil.RTrim( A36TActCod_ST);
-			AssignProp("", false, dynTActCod_ST_Internalname, "Values", (string)(dynTActCod_ST.ToJavascriptSource()), true);
+			AssignProp("", false, dynTActCod_ST_Internalname, "Values", dynTActCod_ST.ToJavascriptSource(), true);
 		}
 
 		public void Valid_Tactcod_st( )
@@ -424,7 +424,7 @@ namespace GeneXus.Programs
 			AssignAttri("", false, "AV24Var_Hora_Ini", context.localUtil.TToC( AV24Var_Hora_Ini, 10, 8, 0, 3, "/", ":", " "));
 			AssignAttri("", false, "A1CActCod", StringUtil.RTrim( A1CActCod));
 			dynCActCod.CurrentValue = StringUtil.RTrim( A1CActCod);
-			AssignProp("", false, dynCActCod_Internalname, "Values", (string)(dynCActCod.ToJavascriptSource()), true);
+			AssignProp("", false, dynCActCod_Internalname, "Values", dynCActCod.ToJavascriptSource(), true);
 		}
 
 		public override bool SupportAjaxEvent( )

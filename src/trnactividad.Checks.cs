@@ -18,7 +18,7 @@ namespace GeneXus.Programs {
       {
          nIsDirty_56 = 0;
          Gx_BScreen = 1;
-         AssignAttri("", false, "Gx_BScreen", StringUtil.Str( (decimal)(Gx_BScreen), 1, 0));
+         AssignAttri("", false, "Gx_BScreen", StringUtil.Str( Gx_BScreen, 1, 0));
          standaloneModal( ) ;
          AV31Pgmdesc = "Actividad realizada";
          AssignAttri("", false, "AV31Pgmdesc", AV31Pgmdesc);
@@ -33,7 +33,7 @@ namespace GeneXus.Programs {
          AssignAttri("", false, "A40ActHorFin", context.localUtil.TToC( A40ActHorFin, 0, 5, 0, 3, "/", ":", " "));
          AssignAttri("", false, "A34ActRegUseCod", A34ActRegUseCod);
          AssignAttri("", false, "AV17MsgError", AV17MsgError);
-         AssignAttri("", false, "AV20CodError", StringUtil.LTrimStr( (decimal)(AV20CodError), 8, 0));
+         AssignAttri("", false, "AV20CodError", StringUtil.LTrimStr( AV20CodError, 8, 0));
          if ( AV20CodError == 1 )
          {
             GX_msglist.addItem("Ya existe una actividad que se cruza entre esas horas", 1, "");
@@ -472,7 +472,7 @@ namespace GeneXus.Programs {
             A40ActHorFin = T001N3_A40ActHorFin[0];
             AssignAttri("", false, "A40ActHorFin", context.localUtil.TToC( A40ActHorFin, 0, 5, 0, 3, "/", ":", " "));
             A165ActPAvan = T001N3_A165ActPAvan[0];
-            AssignAttri("", false, "A165ActPAvan", StringUtil.LTrimStr( (decimal)(A165ActPAvan), 3, 0));
+            AssignAttri("", false, "A165ActPAvan", StringUtil.LTrimStr( A165ActPAvan, 3, 0));
             n165ActPAvan = T001N3_n165ActPAvan[0];
             A1CActCod = T001N3_A1CActCod[0];
             AssignAttri("", false, "A1CActCod", A1CActCod);
@@ -578,7 +578,7 @@ namespace GeneXus.Programs {
                if ( A33ActNro != Z33ActNro )
                {
                   A33ActNro = Z33ActNro;
-                  AssignAttri("", false, "A33ActNro", StringUtil.LTrimStr( (decimal)(A33ActNro), 8, 0));
+                  AssignAttri("", false, "A33ActNro", StringUtil.LTrimStr( A33ActNro, 8, 0));
                   GX_msglist.addItem(context.GetMessage( "GXM_getbeforeupd", ""), "CandidateKeyNotFound", 1, "");
                   AnyError = 1;
                }

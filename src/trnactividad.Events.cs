@@ -47,22 +47,22 @@ namespace GeneXus.Programs
 					Z33ActNro = (int)(context.localUtil.CToN( cgiGet( "Z33ActNro"), ".", ","));
 					Z38ActFch = context.localUtil.CToD( cgiGet( "Z38ActFch"), 0);
 					Z163ActEventId = cgiGet( "Z163ActEventId");
-					n163ActEventId = (String.IsNullOrEmpty(StringUtil.RTrim( A163ActEventId)) ? true : false);
+					n163ActEventId = String.IsNullOrEmpty(StringUtil.RTrim( A163ActEventId));
 					Z164ActFchReg = context.localUtil.CToT( cgiGet( "Z164ActFchReg"), 0);
 					Z162ActDes = cgiGet( "Z162ActDes");
 					Z39ActHorIni = DateTimeUtil.ResetDate(context.localUtil.CToT( cgiGet( "Z39ActHorIni"), 0));
 					Z40ActHorFin = DateTimeUtil.ResetDate(context.localUtil.CToT( cgiGet( "Z40ActHorFin"), 0));
 					Z165ActPAvan = (short)(context.localUtil.CToN( cgiGet( "Z165ActPAvan"), ".", ","));
-					n165ActPAvan = (A165ActPAvan==0) ? true : false;
+					n165ActPAvan = (A165ActPAvan==0);
 					Z1CActCod = cgiGet( "Z1CActCod");
 					Z37ActUseCod = cgiGet( "Z37ActUseCod");
 					Z34ActRegUseCod = cgiGet( "Z34ActRegUseCod");
 					Z35TrabCod_ST = cgiGet( "Z35TrabCod_ST");
 					Z36TActCod_ST = cgiGet( "Z36TActCod_ST");
-					n36TActCod_ST = (String.IsNullOrEmpty(StringUtil.RTrim( A36TActCod_ST)) ? true : false);
+					n36TActCod_ST = String.IsNullOrEmpty(StringUtil.RTrim( A36TActCod_ST));
 					A163ActEventId = cgiGet( "Z163ActEventId");
 					n163ActEventId = false;
-					n163ActEventId = (String.IsNullOrEmpty(StringUtil.RTrim( A163ActEventId)) ? true : false);
+					n163ActEventId = String.IsNullOrEmpty(StringUtil.RTrim( A163ActEventId));
 					A164ActFchReg = context.localUtil.CToT( cgiGet( "Z164ActFchReg"), 0);
 					A37ActUseCod = cgiGet( "Z37ActUseCod");
 					A34ActRegUseCod = cgiGet( "Z34ActRegUseCod");
@@ -97,7 +97,7 @@ namespace GeneXus.Programs
 					A33ActNro = (int)(context.localUtil.CToN( cgiGet( "ACTNRO"), ".", ","));
 					AV14FchDesde = context.localUtil.CToT( cgiGet( "vFCHDESDE"), 0);
 					A163ActEventId = cgiGet( "ACTEVENTID");
-					n163ActEventId = (String.IsNullOrEmpty(StringUtil.RTrim( A163ActEventId)) ? true : false);
+					n163ActEventId = String.IsNullOrEmpty(StringUtil.RTrim( A163ActEventId));
 					Gx_BScreen = (short)(context.localUtil.CToN( cgiGet( "vGXBSCREEN"), ".", ","));
 					AV13FchHasta = context.localUtil.CToT( cgiGet( "vFCHHASTA"), 0);
 					A164ActFchReg = context.localUtil.CToT( cgiGet( "ACTFCHREG"), 0);
@@ -113,7 +113,7 @@ namespace GeneXus.Programs
 					AV24Var_Hora_Ini = DateTimeUtil.ResetDate(context.localUtil.CToT( cgiGet( edtavVar_hora_ini_Internalname)));
 					AssignAttri("", false, "AV24Var_Hora_Ini", context.localUtil.TToC( AV24Var_Hora_Ini, 0, 5, 0, 3, "/", ":", " "));
 					AV20CodError = (int)(context.localUtil.CToN( cgiGet( edtavCoderror_Internalname), ".", ","));
-					AssignAttri("", false, "AV20CodError", StringUtil.LTrimStr( (decimal)(AV20CodError), 8, 0));
+					AssignAttri("", false, "AV20CodError", StringUtil.LTrimStr( AV20CodError, 8, 0));
 					A183ActUseNomC = cgiGet( edtActUseNomC_Internalname);
 					AssignAttri("", false, "A183ActUseNomC", A183ActUseNomC);
 					dynCActCod.CurrentValue = cgiGet( dynCActCod_Internalname);
@@ -130,15 +130,15 @@ namespace GeneXus.Programs
 						wbErr = true;
 						A165ActPAvan = 0;
 						n165ActPAvan = false;
-						AssignAttri("", false, "A165ActPAvan", StringUtil.LTrimStr( (decimal)(A165ActPAvan), 3, 0));
+						AssignAttri("", false, "A165ActPAvan", StringUtil.LTrimStr( A165ActPAvan, 3, 0));
 					}
 					else
 					{
 						A165ActPAvan = (short)(context.localUtil.CToN( cgiGet( edtActPAvan_Internalname), ".", ","));
 						n165ActPAvan = false;
-						AssignAttri("", false, "A165ActPAvan", StringUtil.LTrimStr( (decimal)(A165ActPAvan), 3, 0));
+						AssignAttri("", false, "A165ActPAvan", StringUtil.LTrimStr( A165ActPAvan, 3, 0));
 					}
-					n165ActPAvan = (A165ActPAvan==0) ? true : false;
+					n165ActPAvan = (A165ActPAvan==0);
 					A221CActFchIni = context.localUtil.CToD( cgiGet( edtCActFchIni_Internalname), 2);
 					n221CActFchIni = false;
 					AssignAttri("", false, "A221CActFchIni", context.localUtil.Format(A221CActFchIni, "99/99/9999"));
@@ -160,7 +160,7 @@ namespace GeneXus.Programs
 					A36TActCod_ST = cgiGet( dynTActCod_ST_Internalname);
 					n36TActCod_ST = false;
 					AssignAttri("", false, "A36TActCod_ST", A36TActCod_ST);
-					n36TActCod_ST = (String.IsNullOrEmpty(StringUtil.RTrim( A36TActCod_ST)) ? true : false);
+					n36TActCod_ST = String.IsNullOrEmpty(StringUtil.RTrim( A36TActCod_ST));
 					A38ActFch = context.localUtil.CToD( cgiGet( edtActFch_Internalname), 2);
 					AssignAttri("", false, "A38ActFch", context.localUtil.Format(A38ActFch, "99/99/9999"));
 					if ( context.localUtil.VCDate( cgiGet( edtActHorIni_Internalname), 2) == 0 )
@@ -170,7 +170,7 @@ namespace GeneXus.Programs
 						GX_FocusControl = edtActHorIni_Internalname;
 						AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
-						A39ActHorIni = (DateTime)(DateTime.MinValue);
+						A39ActHorIni = DateTime.MinValue;
 						AssignAttri("", false, "A39ActHorIni", context.localUtil.TToC( A39ActHorIni, 0, 5, 0, 3, "/", ":", " "));
 					}
 					else
@@ -185,7 +185,7 @@ namespace GeneXus.Programs
 						GX_FocusControl = edtActHorFin_Internalname;
 						AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
 						wbErr = true;
-						A40ActHorFin = (DateTime)(DateTime.MinValue);
+						A40ActHorFin = DateTime.MinValue;
 						AssignAttri("", false, "A40ActHorFin", context.localUtil.TToC( A40ActHorFin, 0, 5, 0, 3, "/", ":", " "));
 					}
 					else
@@ -200,7 +200,7 @@ namespace GeneXus.Programs
 					forbiddenHiddens = new GXProperties();
 					forbiddenHiddens.Add("hshsalt", "hshTrnActividad");
 					forbiddenHiddens.Add("Gx_mode", StringUtil.RTrim( context.localUtil.Format( Gx_mode, "@!")));
-					forbiddenHiddens.Add("ActNro", context.localUtil.Format( (decimal)(A33ActNro), "ZZZZZZZ9"));
+					forbiddenHiddens.Add("ActNro", context.localUtil.Format( A33ActNro, "ZZZZZZZ9"));
 					A38ActFch = context.localUtil.CToD( cgiGet( edtActFch_Internalname), 2);
 					AssignAttri("", false, "A38ActFch", context.localUtil.Format(A38ActFch, "99/99/9999"));
 					forbiddenHiddens.Add("ActFch", context.localUtil.Format(A38ActFch, "99/99/9999"));
@@ -231,7 +231,7 @@ namespace GeneXus.Programs
 						Gx_mode = "DSP";
 						AssignAttri("", false, "Gx_mode", Gx_mode);
 						A33ActNro = (int)(NumberUtil.Val( GetNextPar( ), "."));
-						AssignAttri("", false, "A33ActNro", StringUtil.LTrimStr( (decimal)(A33ActNro), 8, 0));
+						AssignAttri("", false, "A33ActNro", StringUtil.LTrimStr( A33ActNro, 8, 0));
 						getEqualNoModal( ) ;
 						if ( ! ( IsIns() ) )
 						{
@@ -239,7 +239,7 @@ namespace GeneXus.Programs
 							new pract_retornar_id(context ).execute(  AV16ActEventId, out  GXt_int1) ;
 							AssignAttri("", false, "AV16ActEventId", AV16ActEventId);
 							A33ActNro = GXt_int1;
-							AssignAttri("", false, "A33ActNro", StringUtil.LTrimStr( (decimal)(A33ActNro), 8, 0));
+							AssignAttri("", false, "A33ActNro", StringUtil.LTrimStr( A33ActNro, 8, 0));
 						}
 						/* Using cursor T001N6 */
 						pr_default.execute(3, new Object[] {A37ActUseCod});
@@ -268,7 +268,7 @@ namespace GeneXus.Programs
 								new pract_retornar_id(context ).execute(  AV16ActEventId, out  GXt_int1) ;
 								AssignAttri("", false, "AV16ActEventId", AV16ActEventId);
 								A33ActNro = GXt_int1;
-								AssignAttri("", false, "A33ActNro", StringUtil.LTrimStr( (decimal)(A33ActNro), 8, 0));
+								AssignAttri("", false, "A33ActNro", StringUtil.LTrimStr( A33ActNro, 8, 0));
 							}
 							/* Using cursor T001N6 */
 							pr_default.execute(3, new Object[] {A37ActUseCod});
@@ -400,15 +400,15 @@ namespace GeneXus.Programs
 				if ( IsDsp() )
 				{
 					bttBtn_enter_Visible = 0;
-					AssignProp("", false, bttBtn_enter_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Visible), 5, 0), true);
+					AssignProp("", false, bttBtn_enter_Internalname, "Visible", StringUtil.LTrimStr( bttBtn_enter_Visible, 5, 0), true);
 				}
 				DisableAttributes1N56( ) ;
 			}
 			/*  Sending validation outputs */
-			AssignProp("", false, edtavMode2_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavMode2_Enabled), 5, 0), true);
-			AssignProp("", false, edtavVar_hora_ini_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavVar_hora_ini_Enabled), 5, 0), true);
-			AssignProp("", false, edtavCoderror_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavCoderror_Enabled), 5, 0), true);
-			AssignProp("", false, edtavTrabcod_st_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavTrabcod_st_Enabled), 5, 0), true);
+			AssignProp("", false, edtavMode2_Internalname, "Enabled", StringUtil.LTrimStr( edtavMode2_Enabled, 5, 0), true);
+			AssignProp("", false, edtavVar_hora_ini_Internalname, "Enabled", StringUtil.LTrimStr( edtavVar_hora_ini_Enabled, 5, 0), true);
+			AssignProp("", false, edtavCoderror_Internalname, "Enabled", StringUtil.LTrimStr( edtavCoderror_Enabled, 5, 0), true);
+			AssignProp("", false, edtavTrabcod_st_Internalname, "Enabled", StringUtil.LTrimStr( edtavTrabcod_st_Enabled, 5, 0), true);
 		}
 
 		protected void set_caption( )
@@ -444,7 +444,7 @@ namespace GeneXus.Programs
 			if ( AnyError == 0 )
 			{
 				IsConfirmed = 1;
-				AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( (decimal)(IsConfirmed), 4, 0));
+				AssignAttri("", false, "IsConfirmed", StringUtil.LTrimStr( IsConfirmed, 4, 0));
 			}
 		}
 
@@ -456,25 +456,25 @@ namespace GeneXus.Programs
 		{
 			/* Start Routine */
 			edtavVar_hora_ini_Visible = 0;
-			AssignProp("", false, edtavVar_hora_ini_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavVar_hora_ini_Visible), 5, 0), true);
+			AssignProp("", false, edtavVar_hora_ini_Internalname, "Visible", StringUtil.LTrimStr( edtavVar_hora_ini_Visible, 5, 0), true);
 			AV19mode2 = Gx_mode;
 			AssignAttri("", false, "AV19mode2", AV19mode2);
 			edtavMode2_Visible = 0;
-			AssignProp("", false, edtavMode2_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavMode2_Visible), 5, 0), true);
+			AssignProp("", false, edtavMode2_Internalname, "Visible", StringUtil.LTrimStr( edtavMode2_Visible, 5, 0), true);
 			AV18ResUseCod = AV15WEBSESSION.Get("SES_CODIGO_USUARIO");
 			AssignAttri("", false, "AV18ResUseCod", AV18ResUseCod);
 			edtCActFchIni_Visible = 0;
-			AssignProp("", false, edtCActFchIni_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtCActFchIni_Visible), 5, 0), true);
+			AssignProp("", false, edtCActFchIni_Internalname, "Visible", StringUtil.LTrimStr( edtCActFchIni_Visible, 5, 0), true);
 			edtCActFchFin_Visible = 0;
-			AssignProp("", false, edtCActFchFin_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtCActFchFin_Visible), 5, 0), true);
+			AssignProp("", false, edtCActFchFin_Internalname, "Visible", StringUtil.LTrimStr( edtCActFchFin_Visible, 5, 0), true);
 			edtTTraDes_Visible = 0;
-			AssignProp("", false, edtTTraDes_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtTTraDes_Visible), 5, 0), true);
+			AssignProp("", false, edtTTraDes_Internalname, "Visible", StringUtil.LTrimStr( edtTTraDes_Visible, 5, 0), true);
 			edtTrabDes_Visible = 0;
-			AssignProp("", false, edtTrabDes_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtTrabDes_Visible), 5, 0), true);
+			AssignProp("", false, edtTrabDes_Internalname, "Visible", StringUtil.LTrimStr( edtTrabDes_Visible, 5, 0), true);
 			edtActUseNomC_Visible = 0;
-			AssignProp("", false, edtActUseNomC_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtActUseNomC_Visible), 5, 0), true);
+			AssignProp("", false, edtActUseNomC_Internalname, "Visible", StringUtil.LTrimStr( edtActUseNomC_Visible, 5, 0), true);
 			edtavCoderror_Visible = 0;
-			AssignProp("", false, edtavCoderror_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavCoderror_Visible), 5, 0), true);
+			AssignProp("", false, edtavCoderror_Internalname, "Visible", StringUtil.LTrimStr( edtavCoderror_Visible, 5, 0), true);
 			if ( StringUtil.StrCmp(Gx_mode, "DLT") == 0 )
 			{
 				bttBtn_enter_Caption = "Confirmar";
@@ -512,8 +512,8 @@ namespace GeneXus.Programs
 			new pract_consultar_avance(context ).execute(  A1CActCod,  A37ActUseCod, out  A165ActPAvan) ;
 			AssignAttri("", false, "A1CActCod", A1CActCod);
 			AssignAttri("", false, "A37ActUseCod", A37ActUseCod);
-			AssignAttri("", false, "A165ActPAvan", StringUtil.LTrimStr( (decimal)(A165ActPAvan), 3, 0));
-			n165ActPAvan = (A165ActPAvan==0) ? true : false;
+			AssignAttri("", false, "A165ActPAvan", StringUtil.LTrimStr( A165ActPAvan, 3, 0));
+			n165ActPAvan = (A165ActPAvan==0);
 		}
 
 		protected void E131N2( )
@@ -546,7 +546,7 @@ namespace GeneXus.Programs
 			new pract_actualizar_avance(context ).execute(  A1CActCod,  A37ActUseCod,  A165ActPAvan) ;
 			AssignAttri("", false, "A1CActCod", A1CActCod);
 			AssignAttri("", false, "A37ActUseCod", A37ActUseCod);
-			AssignAttri("", false, "A165ActPAvan", StringUtil.LTrimStr( (decimal)(A165ActPAvan), 3, 0));
+			AssignAttri("", false, "A165ActPAvan", StringUtil.LTrimStr( A165ActPAvan, 3, 0));
 		}
 
 	}

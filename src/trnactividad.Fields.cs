@@ -724,7 +724,7 @@ namespace GeneXus.Programs
 			}
 			if ( String.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
 			{
-				gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", DateTime.MinValue, "", (short)(0));
+				gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", DateTime.MinValue, "", 0);
 			}
 			GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( )) ;
 			toggleJsOutput = isJsOutputEnabled( );
@@ -746,8 +746,8 @@ namespace GeneXus.Programs
 				Form.Meta.addItem("description", "Actividad realizada", 0) ;
 			}
 			context.wjLoc = "";
-			context.nUserReturn = (short)(0);
-			context.wbHandled = (short)(0);
+			context.nUserReturn = 0;
+			context.wbHandled = 0;
 			if ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 )
 			{
 			}

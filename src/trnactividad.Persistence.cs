@@ -28,7 +28,7 @@ namespace GeneXus.Programs {
          if ( A33ActNro != Z33ActNro )
          {
             A33ActNro = Z33ActNro;
-            AssignAttri("", false, "A33ActNro", StringUtil.LTrimStr( (decimal)(A33ActNro), 8, 0));
+            AssignAttri("", false, "A33ActNro", StringUtil.LTrimStr( A33ActNro, 8, 0));
             GX_msglist.addItem(context.GetMessage( "GXM_getbeforedlt", ""), 1, "");
             AnyError = 1;
          }
@@ -441,7 +441,7 @@ namespace GeneXus.Programs {
          if ( AnyError != 0 )
          {
             context.wjLoc = "";
-            context.nUserReturn = (short)(0);
+            context.nUserReturn = 0;
          }
       }
 
@@ -533,43 +533,43 @@ namespace GeneXus.Programs {
       protected void DisableAttributes1N56( )
       {
          edtavMode2_Enabled = 0;
-         AssignProp("", false, edtavMode2_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavMode2_Enabled), 5, 0), true);
+         AssignProp("", false, edtavMode2_Internalname, "Enabled", StringUtil.LTrimStr( edtavMode2_Enabled, 5, 0), true);
          edtavVar_hora_ini_Enabled = 0;
-         AssignProp("", false, edtavVar_hora_ini_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavVar_hora_ini_Enabled), 5, 0), true);
+         AssignProp("", false, edtavVar_hora_ini_Internalname, "Enabled", StringUtil.LTrimStr( edtavVar_hora_ini_Enabled, 5, 0), true);
          edtavCoderror_Enabled = 0;
-         AssignProp("", false, edtavCoderror_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavCoderror_Enabled), 5, 0), true);
+         AssignProp("", false, edtavCoderror_Internalname, "Enabled", StringUtil.LTrimStr( edtavCoderror_Enabled, 5, 0), true);
          edtActUseNomC_Enabled = 0;
-         AssignProp("", false, edtActUseNomC_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtActUseNomC_Enabled), 5, 0), true);
+         AssignProp("", false, edtActUseNomC_Internalname, "Enabled", StringUtil.LTrimStr( edtActUseNomC_Enabled, 5, 0), true);
          dynCActCod.Enabled = 0;
-         AssignProp("", false, dynCActCod_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(dynCActCod.Enabled), 5, 0), true);
+         AssignProp("", false, dynCActCod_Internalname, "Enabled", StringUtil.LTrimStr( dynCActCod.Enabled, 5, 0), true);
          edtCActFechaProg_Enabled = 0;
-         AssignProp("", false, edtCActFechaProg_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtCActFechaProg_Enabled), 5, 0), true);
+         AssignProp("", false, edtCActFechaProg_Internalname, "Enabled", StringUtil.LTrimStr( edtCActFechaProg_Enabled, 5, 0), true);
          edtActPAvan_Enabled = 0;
-         AssignProp("", false, edtActPAvan_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtActPAvan_Enabled), 5, 0), true);
+         AssignProp("", false, edtActPAvan_Internalname, "Enabled", StringUtil.LTrimStr( edtActPAvan_Enabled, 5, 0), true);
          edtCActFchIni_Enabled = 0;
-         AssignProp("", false, edtCActFchIni_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtCActFchIni_Enabled), 5, 0), true);
+         AssignProp("", false, edtCActFchIni_Internalname, "Enabled", StringUtil.LTrimStr( edtCActFchIni_Enabled, 5, 0), true);
          edtCActFchFin_Enabled = 0;
-         AssignProp("", false, edtCActFchFin_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtCActFchFin_Enabled), 5, 0), true);
+         AssignProp("", false, edtCActFchFin_Internalname, "Enabled", StringUtil.LTrimStr( edtCActFchFin_Enabled, 5, 0), true);
          edtTrabCod_Enabled = 0;
-         AssignProp("", false, edtTrabCod_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtTrabCod_Enabled), 5, 0), true);
+         AssignProp("", false, edtTrabCod_Internalname, "Enabled", StringUtil.LTrimStr( edtTrabCod_Enabled, 5, 0), true);
          edtTrabDes_Enabled = 0;
-         AssignProp("", false, edtTrabDes_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtTrabDes_Enabled), 5, 0), true);
+         AssignProp("", false, edtTrabDes_Internalname, "Enabled", StringUtil.LTrimStr( edtTrabDes_Enabled, 5, 0), true);
          edtavTrabcod_st_Enabled = 0;
-         AssignProp("", false, edtavTrabcod_st_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavTrabcod_st_Enabled), 5, 0), true);
+         AssignProp("", false, edtavTrabcod_st_Internalname, "Enabled", StringUtil.LTrimStr( edtavTrabcod_st_Enabled, 5, 0), true);
          edtTrabCod_ST_Enabled = 0;
-         AssignProp("", false, edtTrabCod_ST_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtTrabCod_ST_Enabled), 5, 0), true);
+         AssignProp("", false, edtTrabCod_ST_Internalname, "Enabled", StringUtil.LTrimStr( edtTrabCod_ST_Enabled, 5, 0), true);
          edtTTraDes_Enabled = 0;
-         AssignProp("", false, edtTTraDes_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtTTraDes_Enabled), 5, 0), true);
+         AssignProp("", false, edtTTraDes_Internalname, "Enabled", StringUtil.LTrimStr( edtTTraDes_Enabled, 5, 0), true);
          dynTActCod_ST.Enabled = 0;
-         AssignProp("", false, dynTActCod_ST_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(dynTActCod_ST.Enabled), 5, 0), true);
+         AssignProp("", false, dynTActCod_ST_Internalname, "Enabled", StringUtil.LTrimStr( dynTActCod_ST.Enabled, 5, 0), true);
          edtActFch_Enabled = 0;
-         AssignProp("", false, edtActFch_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtActFch_Enabled), 5, 0), true);
+         AssignProp("", false, edtActFch_Internalname, "Enabled", StringUtil.LTrimStr( edtActFch_Enabled, 5, 0), true);
          edtActHorIni_Enabled = 0;
-         AssignProp("", false, edtActHorIni_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtActHorIni_Enabled), 5, 0), true);
+         AssignProp("", false, edtActHorIni_Internalname, "Enabled", StringUtil.LTrimStr( edtActHorIni_Enabled, 5, 0), true);
          edtActHorFin_Enabled = 0;
-         AssignProp("", false, edtActHorFin_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtActHorFin_Enabled), 5, 0), true);
+         AssignProp("", false, edtActHorFin_Internalname, "Enabled", StringUtil.LTrimStr( edtActHorFin_Enabled, 5, 0), true);
          edtActDes_Enabled = 0;
-         AssignProp("", false, edtActDes_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtActDes_Enabled), 5, 0), true);
+         AssignProp("", false, edtActDes_Internalname, "Enabled", StringUtil.LTrimStr( edtActDes_Enabled, 5, 0), true);
       }
 
       protected void send_integrity_lvl_hashes1N56( )

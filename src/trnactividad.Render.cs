@@ -83,13 +83,13 @@ namespace GeneXus.Programs
 			forbiddenHiddens = new GXProperties();
 			forbiddenHiddens.Add("hshsalt", "hshTrnActividad");
 			forbiddenHiddens.Add("Gx_mode", StringUtil.RTrim( context.localUtil.Format( Gx_mode, "@!")));
-			forbiddenHiddens.Add("ActNro", context.localUtil.Format( (decimal)(A33ActNro), "ZZZZZZZ9"));
+			forbiddenHiddens.Add("ActNro", context.localUtil.Format( A33ActNro, "ZZZZZZZ9"));
 			forbiddenHiddens.Add("ActFch", context.localUtil.Format(A38ActFch, "99/99/9999"));
 			forbiddenHiddens.Add("ActEventId", StringUtil.RTrim( context.localUtil.Format( A163ActEventId, "")));
 			forbiddenHiddens.Add("ActFchReg", context.localUtil.Format( A164ActFchReg, "99/99/9999 99:99:99"));
 			forbiddenHiddens.Add("ActUseCod", StringUtil.RTrim( context.localUtil.Format( A37ActUseCod, "")));
 			forbiddenHiddens.Add("ActRegUseCod", StringUtil.RTrim( context.localUtil.Format( A34ActRegUseCod, "")));
-			GxWebStd.gx_hidden_field( context, "hsh", GetEncryptedHash( ((GXProperties)forbiddenHiddens).ToString(), GXKey));
+			GxWebStd.gx_hidden_field( context, "hsh", GetEncryptedHash( forbiddenHiddens.ToString(), GXKey));
 			GXUtil.WriteLog("trnactividad:[ SendSecurityCheck value for]"+forbiddenHiddens.ToJSonString());
 		}
 
@@ -97,21 +97,21 @@ namespace GeneXus.Programs
 		{
 			/* Send hidden variables. */
 			send_integrity_footer_hashes( ) ;
-			GxWebStd.gx_hidden_field( context, "Z33ActNro", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z33ActNro), 8, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "Z33ActNro", StringUtil.LTrim( StringUtil.NToC( Z33ActNro, 8, 0, ".", "")));
 			GxWebStd.gx_hidden_field( context, "Z38ActFch", context.localUtil.DToC( Z38ActFch, 0, "/"));
 			GxWebStd.gx_hidden_field( context, "Z163ActEventId", Z163ActEventId);
 			GxWebStd.gx_hidden_field( context, "Z164ActFchReg", context.localUtil.TToC( Z164ActFchReg, 10, 8, 0, 0, "/", ":", " "));
 			GxWebStd.gx_hidden_field( context, "Z162ActDes", Z162ActDes);
 			GxWebStd.gx_hidden_field( context, "Z39ActHorIni", context.localUtil.TToC( Z39ActHorIni, 10, 8, 0, 0, "/", ":", " "));
 			GxWebStd.gx_hidden_field( context, "Z40ActHorFin", context.localUtil.TToC( Z40ActHorFin, 10, 8, 0, 0, "/", ":", " "));
-			GxWebStd.gx_hidden_field( context, "Z165ActPAvan", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z165ActPAvan), 3, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "Z165ActPAvan", StringUtil.LTrim( StringUtil.NToC( Z165ActPAvan, 3, 0, ".", "")));
 			GxWebStd.gx_hidden_field( context, "Z1CActCod", StringUtil.RTrim( Z1CActCod));
 			GxWebStd.gx_hidden_field( context, "Z37ActUseCod", Z37ActUseCod);
 			GxWebStd.gx_hidden_field( context, "Z34ActRegUseCod", Z34ActRegUseCod);
 			GxWebStd.gx_hidden_field( context, "Z35TrabCod_ST", StringUtil.RTrim( Z35TrabCod_ST));
 			GxWebStd.gx_hidden_field( context, "Z36TActCod_ST", StringUtil.RTrim( Z36TActCod_ST));
-			GxWebStd.gx_hidden_field( context, "IsConfirmed", StringUtil.LTrim( StringUtil.NToC( (decimal)(IsConfirmed), 4, 0, ".", "")));
-			GxWebStd.gx_hidden_field( context, "IsModified", StringUtil.LTrim( StringUtil.NToC( (decimal)(IsModified), 4, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "IsConfirmed", StringUtil.LTrim( StringUtil.NToC( IsConfirmed, 4, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "IsModified", StringUtil.LTrim( StringUtil.NToC( IsModified, 4, 0, ".", "")));
 			GxWebStd.gx_hidden_field( context, "Mode", StringUtil.RTrim( Gx_mode));
 			GxWebStd.gx_hidden_field( context, "gxhash_Mode", GetSecureSignedToken( "", StringUtil.RTrim( context.localUtil.Format( Gx_mode, "@!")), context));
 			GxWebStd.gx_hidden_field( context, "vMODE", StringUtil.RTrim( Gx_mode));
@@ -133,10 +133,10 @@ namespace GeneXus.Programs
 			GxWebStd.gx_hidden_field( context, "ACTREGUSEAPEMAT", StringUtil.RTrim( A166ActRegUseApeMat));
 			GxWebStd.gx_hidden_field( context, "ACTREGUSENOMC", A169ActRegUseNomC);
 			GxWebStd.gx_hidden_field( context, "vACTEVENTID", AV16ActEventId);
-			GxWebStd.gx_hidden_field( context, "ACTNRO", StringUtil.LTrim( StringUtil.NToC( (decimal)(A33ActNro), 8, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "ACTNRO", StringUtil.LTrim( StringUtil.NToC( A33ActNro, 8, 0, ".", "")));
 			GxWebStd.gx_hidden_field( context, "vFCHDESDE", context.localUtil.TToC( AV14FchDesde, 10, 8, 0, 0, "/", ":", " "));
 			GxWebStd.gx_hidden_field( context, "ACTEVENTID", A163ActEventId);
-			GxWebStd.gx_hidden_field( context, "vGXBSCREEN", StringUtil.LTrim( StringUtil.NToC( (decimal)(Gx_BScreen), 1, 0, ".", "")));
+			GxWebStd.gx_hidden_field( context, "vGXBSCREEN", StringUtil.LTrim( StringUtil.NToC( Gx_BScreen, 1, 0, ".", "")));
 			GxWebStd.gx_hidden_field( context, "vFCHHASTA", context.localUtil.TToC( AV13FchHasta, 10, 8, 0, 0, "/", ":", " "));
 			GxWebStd.gx_hidden_field( context, "ACTFCHREG", context.localUtil.TToC( A164ActFchReg, 10, 8, 0, 0, "/", ":", " "));
 			GxWebStd.gx_hidden_field( context, "vRESUSECOD", AV18ResUseCod);
@@ -229,8 +229,8 @@ namespace GeneXus.Programs
 			AV17MsgError = "";
 			AssignAttri("", false, "AV17MsgError", AV17MsgError);
 			AV20CodError = 0;
-			AssignAttri("", false, "AV20CodError", StringUtil.LTrimStr( (decimal)(AV20CodError), 8, 0));
-			AV24Var_Hora_Ini = (DateTime)(DateTime.MinValue);
+			AssignAttri("", false, "AV20CodError", StringUtil.LTrimStr( AV20CodError, 8, 0));
+			AV24Var_Hora_Ini = DateTime.MinValue;
 			AssignAttri("", false, "AV24Var_Hora_Ini", context.localUtil.TToC( AV24Var_Hora_Ini, 0, 5, 0, 3, "/", ":", " "));
 			A169ActRegUseNomC = "";
 			AssignAttri("", false, "A169ActRegUseNomC", A169ActRegUseNomC);
@@ -283,7 +283,7 @@ namespace GeneXus.Programs
 			A36TActCod_ST = "";
 			n36TActCod_ST = false;
 			AssignAttri("", false, "A36TActCod_ST", A36TActCod_ST);
-			n36TActCod_ST = (String.IsNullOrEmpty(StringUtil.RTrim( A36TActCod_ST)) ? true : false);
+			n36TActCod_ST = String.IsNullOrEmpty(StringUtil.RTrim( A36TActCod_ST));
 			A578TActDes_ST = "";
 			AssignAttri("", false, "A578TActDes_ST", A578TActDes_ST);
 			A162ActDes = "";
@@ -299,8 +299,8 @@ namespace GeneXus.Programs
 			AssignAttri("", false, "A168ActRegUseNom", A168ActRegUseNom);
 			A165ActPAvan = 0;
 			n165ActPAvan = false;
-			AssignAttri("", false, "A165ActPAvan", StringUtil.LTrimStr( (decimal)(A165ActPAvan), 3, 0));
-			n165ActPAvan = ((0==A165ActPAvan) ? true : false);
+			AssignAttri("", false, "A165ActPAvan", StringUtil.LTrimStr( A165ActPAvan, 3, 0));
+			n165ActPAvan = (0==A165ActPAvan);
 			A224CActFchRepr = DateTime.MinValue;
 			n224CActFchRepr = false;
 			AssignAttri("", false, "A224CActFchRepr", context.localUtil.Format(A224CActFchRepr, "99/99/9999"));
@@ -316,10 +316,10 @@ namespace GeneXus.Programs
 			AssignAttri("", false, "A34ActRegUseCod", A34ActRegUseCod);
 			Z38ActFch = DateTime.MinValue;
 			Z163ActEventId = "";
-			Z164ActFchReg = (DateTime)(DateTime.MinValue);
+			Z164ActFchReg = DateTime.MinValue;
 			Z162ActDes = "";
-			Z39ActHorIni = (DateTime)(DateTime.MinValue);
-			Z40ActHorFin = (DateTime)(DateTime.MinValue);
+			Z39ActHorIni = DateTime.MinValue;
+			Z40ActHorFin = DateTime.MinValue;
 			Z165ActPAvan = 0;
 			Z1CActCod = "";
 			Z37ActUseCod = "";
@@ -331,7 +331,7 @@ namespace GeneXus.Programs
 		protected void InitAll1N56( )
 		{
 			A33ActNro = 0;
-			AssignAttri("", false, "A33ActNro", StringUtil.LTrimStr( (decimal)(A33ActNro), 8, 0));
+			AssignAttri("", false, "A33ActNro", StringUtil.LTrimStr( A33ActNro, 8, 0));
 			InitializeNonKey1N56( ) ;
 		}
 
@@ -366,8 +366,8 @@ namespace GeneXus.Programs
 			idxLst = 1;
 			while ( idxLst <= Form.Jscriptsrc.Count )
 			{
-				context.AddJavascriptSource(StringUtil.RTrim( ((String)Form.Jscriptsrc.Item(idxLst))), "?20208610352128", true, true);
-				idxLst = (int)(idxLst+1);
+				context.AddJavascriptSource(StringUtil.RTrim( Form.Jscriptsrc.Item(idxLst)), "?20208610352128", true, true);
+				idxLst = idxLst+1;
 			}
 			if ( ! outputEnabled && this.context.isSpaRequest( ) )
 			{
@@ -507,9 +507,9 @@ namespace GeneXus.Programs
 			gxdynajaxindex = 1;
 			while ( gxdynajaxindex <= gxdynajaxctrlcodr.Count )
 			{
-				AddString( gxwrpcisep + "{\"c\":\"" + GXUtil.EncodeJSConstant( ((String)gxdynajaxctrlcodr.Item(gxdynajaxindex))) + "\",") ;
-				AddString( "\"d\":\"" + GXUtil.EncodeJSConstant( ((String)gxdynajaxctrldescr.Item(gxdynajaxindex))) + "\"}") ;
-				gxdynajaxindex = (int)(gxdynajaxindex+1);
+				AddString( gxwrpcisep + "{\"c\":\"" + GXUtil.EncodeJSConstant( gxdynajaxctrlcodr.Item(gxdynajaxindex)) + "\",") ;
+				AddString( "\"d\":\"" + GXUtil.EncodeJSConstant( gxdynajaxctrldescr.Item(gxdynajaxindex)) + "\"}") ;
+				gxdynajaxindex = gxdynajaxindex+1;
 				gxwrpcisep = ",";
 			}
 			AddString( "]") ;

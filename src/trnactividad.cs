@@ -61,7 +61,7 @@ namespace GeneXus.Programs
 			/* Single line edit */
 			GxWebStd.gx_div_start( context, "", edtavCoderror_Visible, "form-group");
 			GxWebStd.gx_label_element( context, edtavCoderror_Internalname, "Código de error", edtavCoderror_Visible, "AttributeLabel");
-			GxWebStd.gx_single_line_edit( context, edtavCoderror_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(AV20CodError), 8, 0, ".", "")), TempTags, edtavCoderror_Jsonclick, edtavCoderror_Visible, edtavCoderror_Enabled, 8, ClassString, StyleString);
+			GxWebStd.gx_single_line_edit( context, edtavCoderror_Internalname, StringUtil.LTrim( StringUtil.NToC( AV20CodError, 8, 0, ".", "")), TempTags, edtavCoderror_Jsonclick, edtavCoderror_Visible, edtavCoderror_Enabled, 8, ClassString, StyleString);
 			GxWebStd.gx_div_end( context);
 			/* Single line edit */
 			GxWebStd.gx_div_start( context, "", edtActUseNomC_Visible, "form-group");
@@ -82,7 +82,7 @@ namespace GeneXus.Programs
 			/* Single line edit */
 			GxWebStd.gx_div_start( context, "", 1, "form-group");
 			GxWebStd.gx_label_element( context, edtActPAvan_Internalname, "% Avance", 1, "AttributeLabel");
-			GxWebStd.gx_single_line_edit( context, edtActPAvan_Internalname, StringUtil.LTrim( StringUtil.NToC( (decimal)(A165ActPAvan), 3, 0, ".", "")), TempTags, edtActPAvan_Jsonclick, 1, edtActPAvan_Enabled, 3, ClassString, StyleString);
+			GxWebStd.gx_single_line_edit( context, edtActPAvan_Internalname, StringUtil.LTrim( StringUtil.NToC( A165ActPAvan, 3, 0, ".", "")), TempTags, edtActPAvan_Jsonclick, 1, edtActPAvan_Enabled, 3, ClassString, StyleString);
 			GxWebStd.gx_div_end( context);
 			/* Single line edit */
 			GxWebStd.gx_div_start( context, "", edtCActFchIni_Visible, "form-group");
@@ -238,21 +238,21 @@ namespace GeneXus.Programs
 		protected void standaloneNotModal( )
 		{
 			edtTrabCod_ST_Enabled = 0;
-			AssignProp("", false, edtTrabCod_ST_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtTrabCod_ST_Enabled), 5, 0), true);
+			AssignProp("", false, edtTrabCod_ST_Internalname, "Enabled", StringUtil.LTrimStr( edtTrabCod_ST_Enabled, 5, 0), true);
 			edtTrabCod_Visible = 0;
-			AssignProp("", false, edtTrabCod_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtTrabCod_Visible), 5, 0), true);
+			AssignProp("", false, edtTrabCod_Internalname, "Visible", StringUtil.LTrimStr( edtTrabCod_Visible, 5, 0), true);
 			edtavTrabcod_st_Visible = 0;
-			AssignProp("", false, edtavTrabcod_st_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavTrabcod_st_Visible), 5, 0), true);
+			AssignProp("", false, edtavTrabcod_st_Internalname, "Visible", StringUtil.LTrimStr( edtavTrabcod_st_Visible, 5, 0), true);
 			edtTrabCod_ST_Visible = 0;
-			AssignProp("", false, edtTrabCod_ST_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtTrabCod_ST_Visible), 5, 0), true);
+			AssignProp("", false, edtTrabCod_ST_Internalname, "Visible", StringUtil.LTrimStr( edtTrabCod_ST_Visible, 5, 0), true);
 			edtActFch_Enabled = 0;
-			AssignProp("", false, edtActFch_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtActFch_Enabled), 5, 0), true);
+			AssignProp("", false, edtActFch_Internalname, "Enabled", StringUtil.LTrimStr( edtActFch_Enabled, 5, 0), true);
 			Gx_BScreen = 0;
-			AssignAttri("", false, "Gx_BScreen", StringUtil.Str( (decimal)(Gx_BScreen), 1, 0));
+			AssignAttri("", false, "Gx_BScreen", StringUtil.Str( Gx_BScreen, 1, 0));
 			edtTrabCod_ST_Enabled = 0;
-			AssignProp("", false, edtTrabCod_ST_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtTrabCod_ST_Enabled), 5, 0), true);
+			AssignProp("", false, edtTrabCod_ST_Internalname, "Enabled", StringUtil.LTrimStr( edtTrabCod_ST_Enabled, 5, 0), true);
 			edtActFch_Enabled = 0;
-			AssignProp("", false, edtActFch_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtActFch_Enabled), 5, 0), true);
+			AssignProp("", false, edtActFch_Internalname, "Enabled", StringUtil.LTrimStr( edtActFch_Enabled, 5, 0), true);
 		}
 
 		protected void standaloneModal( )
@@ -260,7 +260,7 @@ namespace GeneXus.Programs
 			if ( ! (IsIns()) )
 			{
 				dynCActCod.Enabled = 0;
-				AssignProp("", false, dynCActCod_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(dynCActCod.Enabled), 5, 0), true);
+				AssignProp("", false, dynCActCod_Internalname, "Enabled", StringUtil.LTrimStr( dynCActCod.Enabled, 5, 0), true);
 			}
 			if ( IsIns( )  )
 			{
@@ -273,7 +273,7 @@ namespace GeneXus.Programs
 				new pract_retornar_id(context ).execute(  AV16ActEventId, out  GXt_int1) ;
 				AssignAttri("", false, "AV16ActEventId", AV16ActEventId);
 				A33ActNro = GXt_int1;
-				AssignAttri("", false, "A33ActNro", StringUtil.LTrimStr( (decimal)(A33ActNro), 8, 0));
+				AssignAttri("", false, "A33ActNro", StringUtil.LTrimStr( A33ActNro, 8, 0));
 			}
 			if ( IsIns( )  )
 			{
@@ -284,12 +284,12 @@ namespace GeneXus.Programs
 			if ( StringUtil.StrCmp(Gx_mode, "DSP") == 0 )
 			{
 				bttBtn_enter_Enabled = 0;
-				AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Enabled), 5, 0), true);
+				AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_enter_Enabled, 5, 0), true);
 			}
 			else
 			{
 				bttBtn_enter_Enabled = 1;
-				AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtn_enter_Enabled), 5, 0), true);
+				AssignProp("", false, bttBtn_enter_Internalname, "Enabled", StringUtil.LTrimStr( bttBtn_enter_Enabled, 5, 0), true);
 			}
 			if ( IsIns( )  && (DateTime.MinValue==A39ActHorIni) && ( Gx_BScreen == 0 ) )
 			{
@@ -446,7 +446,7 @@ namespace GeneXus.Programs
 				A168ActRegUseNom = T001N11_A168ActRegUseNom[0];
 				n168ActRegUseNom = T001N11_n168ActRegUseNom[0];
 				A165ActPAvan = T001N11_A165ActPAvan[0];
-				AssignAttri("", false, "A165ActPAvan", StringUtil.LTrimStr( (decimal)(A165ActPAvan), 3, 0));
+				AssignAttri("", false, "A165ActPAvan", StringUtil.LTrimStr( A165ActPAvan, 3, 0));
 				n165ActPAvan = T001N11_n165ActPAvan[0];
 				A224CActFchRepr = T001N11_A224CActFchRepr[0];
 				n224CActFchRepr = T001N11_n224CActFchRepr[0];
