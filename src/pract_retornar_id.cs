@@ -69,7 +69,7 @@ namespace GeneXus.Programs
 			catch ( Exception e )
 			{
 				GXUtil.SaveToEventLog("Design", e);
-				throw e;
+				throw;
 			}
 		}
 
