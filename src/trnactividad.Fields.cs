@@ -13,14 +13,11 @@ using GeneXus.Utils;
 using GeneXus.WebServer;
 using GeneXus.WebControls;
 using GeneXus.Encryption;
-using GeneXus.Http.Server.WebSync;
 using System.Data.SqlClient;
 using GeneXus.Mail;
 using GeneXus.Mail.Model;
 using GeneXus.Storage;
 using GeneXus.Metadata;
-using GeneXus.XDSBinding;
-using GeneXus.XDSBinding.Json;
 namespace GeneXus.Programs
 {
 	public partial class trnactividad : GXDataArea

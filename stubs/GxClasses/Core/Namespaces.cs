@@ -14,14 +14,10 @@ namespace System.Web.UI { }
 namespace System.Web.UI.WebControls { }
 namespace System.Web.UI.HtmlControls { }
 namespace GeneXus.Cache { }
-namespace GeneXus.Webx { }
 namespace GeneXus.WebServer { }
-namespace GeneXus.Http.Server.WebSync { }
 namespace System.Data.SqlClient { }
 namespace GeneXus.Mail { }
 namespace GeneXus.Mail.Model { }
-namespace GeneXus.XDSBinding { }
-namespace GeneXus.XDSBinding.Json { }
 namespace GeneXus.Data.ADO { }
 namespace GeneXus.DataAccess { }
 namespace System.Web.Services { }
